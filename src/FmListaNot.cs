@@ -464,6 +464,8 @@ namespace SelroTro.NotaKaucyjna
             //dostawca
             if (tcNoty.SelectedTab == pageNotaDostawcy)
                 ZaladujNotyDostawcy();
+
+            UstawPrzyciski();
         }
 
         /// <summary>
