@@ -41,6 +41,10 @@ namespace NotaKaucyjna.Tests
             Assert.False(Przycisk(fm, "btPozycje").Enabled);
 
             wiersz.Selected = true;
+            Znajdz<CheckBox>(fm, "cbU").Checked = true;
+            Assert.False(Przycisk(fm, "btPozycje").Enabled);
+
+            Znajdz<ListView>(fm, "tvNoty").Items[0].Selected = true;
             Znajdz<TabControl>(fm, "tcNoty").SelectedIndex = 1;
             Assert.False(Przycisk(fm, "btPozycje").Enabled);
             fm.Dispose();

@@ -201,16 +201,20 @@ namespace SelroTro.Komponenty.TreeList
         }
 
         /// <summary>
-        /// Shows the rows, in their order, that hold the filter box's text in some cell.
+        /// Shows the rows, in their order, that hold the filter box's text in some cell. The rows
+        /// shown again lose their selection, and SelectedItemsChanged tells of it.
         /// </summary>
         void Pokaz()
         {
             string filtr = filterTextBox == null ? "" : filterTextBox.Text;
+            bool zaznaczone = base.SelectedItems.Count > 0;
             base.BeginUpdate();
             base.Items.Clear();
             base.Items.AddRange(Items.Where(item => item.SubItems.Cast<ListViewItem.ListViewSubItem>()
                 .Any(komorka => komorka.Text.IndexOf(filtr, StringComparison.CurrentCultureIgnoreCase) >= 0)).ToArray());
             base.EndUpdate();
+            if (zaznaczone)
+                OnSelectedIndexChanged(EventArgs.Empty);
         }
 
         protected override void OnColumnClick(ColumnClickEventArgs e)
