@@ -168,8 +168,15 @@ namespace SelroTro.NotaKaucyjna
             // The branch is read again on every load, so a later branch change shows up on the
             // next refresh of either tab.
             this.AktualnieWybranaFilia = CLOgolne.AktualnieWybranaFilia;
-            DataTable table = zwSprzedaz.ZaladujNotyKaucyjne(statusy, this.AktualnieWybranaFilia);
-            p.Zamknij();
+            DataTable table;
+            try
+            {
+                table = zwSprzedaz.ZaladujNotyKaucyjne(statusy, this.AktualnieWybranaFilia);
+            }
+            finally
+            {
+                p.Zamknij();
+            }
 
             // BeginUpdate and EndUpdate wrap the clear-and-fill loop so the control redraws once
             // rather than once per row.
@@ -242,8 +249,15 @@ namespace SelroTro.NotaKaucyjna
 
             ZWSprzedaz zwSprzedaz = new ZWSprzedaz();
             this.AktualnieWybranaFilia = CLOgolne.AktualnieWybranaFilia;
-            DataTable table = zwSprzedaz.ZaladujNotyKaucyjne(statusy, this.AktualnieWybranaFilia);
-            p.Zamknij();
+            DataTable table;
+            try
+            {
+                table = zwSprzedaz.ZaladujNotyKaucyjne(statusy, this.AktualnieWybranaFilia);
+            }
+            finally
+            {
+                p.Zamknij();
+            }
 
             tvNotyDostawcy.BeginUpdate();
             tvNotyDostawcy.Items.Clear();
@@ -371,6 +385,7 @@ namespace SelroTro.NotaKaucyjna
                 // other result leaves the rows as they are.
                 if (fm.DialogResult == DialogResult.Retry)
                     ZaladujNoty();
+                fm.Dispose();
             }
 
             //dostawca
@@ -384,6 +399,7 @@ namespace SelroTro.NotaKaucyjna
 
                 if (fm.DialogResult == DialogResult.Retry)
                     ZaladujNotyDostawcy();
+                fm.Dispose();
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -29,6 +30,7 @@ namespace NotaKaucyjna.Tests
             Assert.Equal(new[] { "K/1", "FV-K/1", "Alfa", 1234.5m.ToString("# ### #00.0"), new DateTime(2026, 3, 1).ToShortDateString(),
                 "przelew", new DateTime(2026, 3, 15).ToShortDateString(), "nie", "Wystawiona" }, wiersze[0]);
             Assert.Equal("Rozliczona", wiersze[1][8]);
+            Assert.False(ZostajeOknoPostepu(() => Znajdz<CheckBox>(fm, "cbU").Checked = false));
             fm.Dispose();
         }
 
@@ -46,6 +48,7 @@ namespace NotaKaucyjna.Tests
 
             Znajdz<CheckBox>(fm, "cbUD").Checked = true;
             Assert.Equal(new[] { "D/1", "D/2" }, Wiersze(fm, "tvNotyDostawcy").Select(w => w[0]));
+            Assert.False(ZostajeOknoPostepu(() => Znajdz<CheckBox>(fm, "cbUD").Checked = false));
             fm.Dispose();
         }
 
@@ -79,10 +82,12 @@ namespace NotaKaucyjna.Tests
             Znajdz<CheckBox>(fm, "cbO").Checked = true;
             Znajdz<ListView>(fm, "tvNoty").Items[0].Selected = true;
 
-            Form okno = ZamknijOkno(() => Przycisk(fm, "btPozycje").PerformClick());
+            List<string[]> pozycje = null;
+            Form okno = ZamknijOkno(() => Przycisk(fm, "btPozycje").PerformClick(), o => pozycje = Wiersze(o, "tvPozycje"));
             Assert.Equal("Pozycje P/1", okno.Text);
-            Assert.Equal(new[] { "Butelka", "Skrzynka", "Paleta" }, Wiersze(okno, "tvPozycje").Select(w => w[0]));
-            Assert.Equal(new[] { "Butelka", "2", "1.50", "3.00" }, Wiersze(okno, "tvPozycje")[0]);
+            Assert.Equal(new[] { "Butelka", "Skrzynka", "Paleta" }, pozycje.Select(w => w[0]));
+            Assert.Equal(new[] { "Butelka", "2", "1.50", "3.00" }, pozycje[0]);
+            Assert.True(okno.IsDisposed);
             Assert.Equal("P/1", Wiersze(fm, "tvNoty").Single()[0]);
             fm.Dispose();
         }
@@ -99,9 +104,11 @@ namespace NotaKaucyjna.Tests
 
             Assert.Null(ZamknijOkno(() => Wywolaj(lista, "OnDoubleClick", EventArgs.Empty)));
             lista.Items[0].Selected = true;
-            Form okno = ZamknijOkno(() => Wywolaj(lista, "OnDoubleClick", EventArgs.Empty));
+            List<string[]> pozycje = null;
+            Form okno = ZamknijOkno(() => Wywolaj(lista, "OnDoubleClick", EventArgs.Empty), o => pozycje = Wiersze(o, "tvPozycje"));
             Assert.Equal("Pozycje P/2", okno.Text);
-            Assert.Empty(Wiersze(okno, "tvPozycje"));
+            Assert.Empty(pozycje);
+            Assert.True(okno.IsDisposed);
             fm.Dispose();
         }
 

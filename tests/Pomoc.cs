@@ -84,10 +84,10 @@ namespace NotaKaucyjna.Tests
         }
 
         /// <summary>
-        /// Runs akcja, which shows a modal window, and closes that window once it shows; gives the
-        /// window as it was just before it closed.
+        /// Runs akcja, which shows a modal window, and closes that window once it shows, after
+        /// handing it to przedZamknieciem; gives the window.
         /// </summary>
-        public static Form ZamknijOkno(Action akcja)
+        public static Form ZamknijOkno(Action akcja, Action<Form> przedZamknieciem = null)
         {
             Form okno = null;
             Timer zegar = new Timer { Interval = 100 };
@@ -97,6 +97,7 @@ namespace NotaKaucyjna.Tests
                 if (okno != null)
                 {
                     zegar.Stop();
+                    przedZamknieciem?.Invoke(okno);
                     okno.Close();
                 }
             };
@@ -104,6 +105,25 @@ namespace NotaKaucyjna.Tests
             akcja();
             zegar.Dispose();
             return okno;
+        }
+
+        /// <summary>
+        /// Runs akcja, which loads a list, with the database out of reach; tells whether a
+        /// progress window is still open after the load failed.
+        /// </summary>
+        public static bool ZostajeOknoPostepu(Action akcja)
+        {
+            string polaczenie = ZWSprzedaz.Polaczenie;
+            ZWSprzedaz.Polaczenie = new NpgsqlConnectionStringBuilder(polaczenie) { Port = 1 }.ConnectionString;
+            try
+            {
+                Assert.ThrowsAny<Exception>(akcja);
+            }
+            finally
+            {
+                ZWSprzedaz.Polaczenie = polaczenie;
+            }
+            return Application.OpenForms.OfType<FmProgressMaly>().Any();
         }
 
         public static void Wywolaj(object obiekt, string metoda, params object[] argumenty)
