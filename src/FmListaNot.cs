@@ -190,8 +190,8 @@ namespace SelroTro.NotaKaucyjna
                 item.SubItems[(int)NotaColumnOrder.NUMER_DOK].Text = nota.NumerDok;
                 item.SubItems[(int)NotaColumnOrder.KONTR].Text = nota.Kontrahent;
                 // The custom format groups digits with literal spaces and always shows at least
-                // three integer digits. For example, 1234.5 shows as "001 234.5" once the "0"
-                // placeholders pad it.
+                // two integer digits. For example, 1234.5 shows as " 1 234.5" and 9.5 as "  09.5":
+                // the literal spaces stay even where no digit fills the "#" before them.
                 item.SubItems[(int)NotaColumnOrder.WARTOSC].Text = nota.Wartosc.ToString("# ### #00.0");
                 item.SubItems[(int)NotaColumnOrder.DATA_WYST].Text = nota.DataWystawienia.ToShortDateString();
                 // The payment method number is used directly as an index into the name list, so it
