@@ -7,7 +7,6 @@ using SelroTro.Ogolne;
 using SelroTro.Komponenty.TreeList;
 using SelroTro.Zwrotnica;
 using System.Data;
-using System.Data.SqlClient;
 
 namespace SelroTro.NotaKaucyjna
 {
